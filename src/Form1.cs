@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Security;
 using System.Windows.Forms;
-using Microsoft.VisualBasic.PowerPacks;
 using System.Threading;
 using System.Runtime.ExceptionServices;
 
@@ -69,6 +68,157 @@ namespace dalleno
             InitializeComponent();
         }
 
+        #region form_load
+        private void Form1_Load(object sender, EventArgs e)
+        {
+            EnableDisableFunctionButtons(false);
+        }
+        #endregion
+
+        #region scan_for_device
+        private void button11_Click(object sender, EventArgs e)
+        {
+            ScanForDevice();
+        }
+
+        /// <summary>
+        /// Closes any open handle and opens the device again. When it is absent the text box says
+        /// so and the device controls are disabled; when it is found its settings are read.
+        /// </summary>
+        public bool ScanForDevice()
+        {
+            if ((Module1.hid_handle != IntPtr.Zero))
+            {
+                Module1.hid_exit_safely(Module1.hid_handle);
+            }
+            if (!Module1.OpenDevice())
+            {
+                richTextBox1.Text = "AudioNav-EF not found..Please connect the device and click on Scan For Device.." + Environment.NewLine;
+                EnableDisableFunctionButtons(false);
+                return false;
+            }
+            return ReadDeviceSettings();
+        }
+
+        /// <summary>
+        /// Reads status, configuration, code table and, with multi-code installed, the multi-code
+        /// table into the prev_* fields and the static arrays, shows them and enables the device
+        /// controls. Scan For Device and Reset To Factory Default both end here.
+        /// </summary>
+        public bool ReadDeviceSettings()
+        {
+            byte[] config = null;
+            byte[] codes = null;
+            byte[] multiCodes = null;
+            if ((this.GetDeviceStatusMessage() == 0))
+            {
+                config = Module1.SendCommand(Module1.CMD_READ_CONFIG, null);
+                codes = Module1.SendCommand(Module1.CMD_READ_CODES, null);
+                if (multicodeInstalled)
+                {
+                    multiCodes = Module1.SendCommand(Module1.CMD_READ_MULTICODES, null);
+                }
+            }
+            if ((config == null) || (codes == null) || (multicodeInstalled && (multiCodes == null)))
+            {
+                richTextBox1.Text = "Unable to read AudioNav-EF..Please click on Scan For Device and try again.." + Environment.NewLine;
+                EnableDisableFunctionButtons(false);
+                return false;
+            }
+
+            prev_led1Brightness_jo_index = config[2];
+            prev_led2Brightness_jo_index = config[3];
+            prev_led3Brightness_jo_index = config[4];
+            prev_led1Brightness_ji_index = config[5];
+            prev_led2Brightness_ji_index = config[6];
+            prev_led3Brightness_ji_index = config[7];
+            prev_keypadType_index = config[8];
+            Array.Copy(codes, 2, keyCodeArray, 0, keyCodeArray.Length);
+            if (multicodeInstalled)
+            {
+                Array.Copy(multiCodes, 2, multipleKeyCodeArray, 0, multipleKeyCodeArray.Length);
+            }
+
+            // Layout 6 carries several codes per key, so it is listed only with multi-code.
+            AddComboText(this, keypadTypeCbox, 0, 0, "");
+            int noOfLayouts = multicodeInstalled ? 6 : 5;
+            for (int i = 1; i <= noOfLayouts; i++)
+            {
+                AddComboText(this, keypadTypeCbox, 0, 0, "AudioNavEF - Layout " + i);
+            }
+            ShowSettingsInCombos();
+            HVSettingCBox.SelectedIndex = HVSettingCBox.Items.IndexOf(HV_status);
+
+            richTextBox1.Text = "Firmware Version: " + firmwareVersion + "   Serial Number: " + serialNumber
+                + "   Temperature: " + temperature + " C" + Environment.NewLine
+                + "Jack: " + Jack_status + "   Orientation: " + HV_status;
+            EnableDisableFunctionButtons(true);
+            return true;
+        }
+
+        /// <summary>
+        /// Selects the prev_* values in the six brightness combos and the layout combo.
+        /// </summary>
+        private void ShowSettingsInCombos()
+        {
+            AddComboText(this, led1BrightnessJOCbox, 2, prev_led1Brightness_jo_index, "");
+            AddComboText(this, led2BrightnessJOCbox, 2, prev_led2Brightness_jo_index, "");
+            AddComboText(this, led3BrightnessJOCbox, 2, prev_led3Brightness_jo_index, "");
+            AddComboText(this, led1BrightnessJICbox, 2, prev_led1Brightness_ji_index, "");
+            AddComboText(this, led2BrightnessJICbox, 2, prev_led2Brightness_ji_index, "");
+            AddComboText(this, led3BrightnessJICbox, 2, prev_led3Brightness_ji_index, "");
+            AddComboText(this, keypadTypeCbox, 2, prev_keypadType_index, "");
+        }
+
+        /// <summary>
+        /// Reads the device status into the status fields. Returns 0 when the device answered and
+        /// non-zero without a device.
+        /// </summary>
+        public int GetDeviceStatusMessage()
+        {
+            byte[] answer = Module1.SendCommand(Module1.CMD_STATUS, null);
+            if ((answer == null))
+            {
+                return 1;
+            }
+            firmwareVersion = answer[2] + "." + answer[3] + "." + answer[4];
+            serialNumber = ReportText(answer, 5, 12);
+            temperature = ((sbyte)answer[17]).ToString();
+            prev_jack_status = answer[18];
+            Jack_status = (prev_jack_status != 0) ? "IN" : "OUT";
+            HV_status = (answer[19] != 0) ? "Vertical" : "Horizontal";
+            multicodeInstalled = (answer[20] != 0);
+            ble_installed = answer[21];
+            return 0;
+        }
+
+        /// <summary>
+        /// Reads the TouchLess (BLE) parameters into bleName, bleManufacturerData, blePowerLevel
+        /// and bleEnable. Returns 0 when the device answered, non-zero without a device or BLE.
+        /// </summary>
+        public int GetDeviceStatusMessage_2()
+        {
+            byte[] answer = Module1.SendCommand(Module1.CMD_READ_BLE, null);
+            if ((answer == null))
+            {
+                return 1;
+            }
+            bleEnable = answer[2];
+            blePowerLevel = ((sbyte)answer[3]).ToString();
+            bleName = ReportText(answer, 4, 20);
+            bleManufacturerData = ReportText(answer, 24, 20);
+            return 0;
+        }
+
+        /// <summary>
+        /// The zero-padded ASCII text of an answer, without its padding.
+        /// </summary>
+        private static string ReportText(byte[] answer, int offset, int length)
+        {
+            return System.Text.Encoding.ASCII.GetString(answer, offset, length).TrimEnd('\0');
+        }
+        #endregion
+
         #region exit
         /// <summary>
         /// The HID handle is released before Application.Exit, so the device is not left open when
@@ -115,6 +265,30 @@ namespace dalleno
         {
         }
 
+        private void button9_Click(object sender, EventArgs e)
+        {
+            if (FactoryReset())
+            {
+                MessageBox.Show("AudioNav-EF reset to factory default.." + Environment.NewLine, "Nordvale AudioNav-EF", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            else
+            {
+                MessageBox.Show("Unable to reset AudioNav-EF..Please click on Scan For Device and try again.." + Environment.NewLine, "Nordvale AudioNav-EF", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
+        }
+
+        /// <summary>
+        /// Puts the device back to its own defaults, then reads everything back as a scan does.
+        /// </summary>
+        public bool FactoryReset()
+        {
+            if ((Module1.SendCommand(Module1.CMD_FACTORY_RESET, null) == null))
+            {
+                return false;
+            }
+            return ReadDeviceSettings();
+        }
+
 
         #endregion
 
@@ -125,8 +299,92 @@ namespace dalleno
         private void buzzerPeriodCbox_SelectionChangeCommitted(object sender, EventArgs e)
         {
         }
+
+        private void led1BrightnessJOCbox_SelectionChangeCommitted(object sender, EventArgs e)
+        {
+            prev_led1Brightness_jo_index = led1BrightnessJOCbox.SelectedIndex;
+        }
+
+        private void led2BrightnessJOCbox_SelectionChangeCommitted(object sender, EventArgs e)
+        {
+            prev_led2Brightness_jo_index = led2BrightnessJOCbox.SelectedIndex;
+        }
+
+        private void led3BrightnessJOCbox_SelectionChangeCommitted(object sender, EventArgs e)
+        {
+            prev_led3Brightness_jo_index = led3BrightnessJOCbox.SelectedIndex;
+        }
+
+        private void led1BrightnessJICbox_SelectionChangeCommitted(object sender, EventArgs e)
+        {
+            prev_led1Brightness_ji_index = led1BrightnessJICbox.SelectedIndex;
+        }
+
+        private void led2BrightnessJICbox_SelectionChangeCommitted(object sender, EventArgs e)
+        {
+            prev_led2Brightness_ji_index = led2BrightnessJICbox.SelectedIndex;
+        }
+
+        private void led3BrightnessJICbox_SelectionChangeCommitted(object sender, EventArgs e)
+        {
+            prev_led3Brightness_ji_index = led3BrightnessJICbox.SelectedIndex;
+        }
+
+        private void keypadTypeCbox_SelectionChangeCommitted(object sender, EventArgs e)
+        {
+            prev_keypadType_index = keypadTypeCbox.SelectedIndex;
+        }
+
+        private void HVSettingCBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            prev_HV_status = HVSettingCBox.SelectedIndex;
+        }
         #endregion
 
+
+        #region save_changes
+        private void button8_Click(object sender, EventArgs e)
+        {
+            if (SaveChanges())
+            {
+                MessageBox.Show("Changes saved to AudioNav-EF.." + Environment.NewLine, "Nordvale AudioNav-EF", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            else
+            {
+                MessageBox.Show("Unable to save changes..Please click on Scan For Device and try again.." + Environment.NewLine, "Nordvale AudioNav-EF", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
+        }
+
+        /// <summary>
+        /// Writes the configuration from the prev_* fields, then the code tables. False when the
+        /// device is gone or refuses a value.
+        /// </summary>
+        public bool SaveChanges()
+        {
+            byte[] config = {
+                (byte)prev_led1Brightness_jo_index, (byte)prev_led2Brightness_jo_index, (byte)prev_led3Brightness_jo_index,
+                (byte)prev_led1Brightness_ji_index, (byte)prev_led2Brightness_ji_index, (byte)prev_led3Brightness_ji_index,
+                (byte)prev_keypadType_index };
+            if ((Module1.SendCommand(Module1.CMD_WRITE_CONFIG, config) == null))
+            {
+                return false;
+            }
+            return WriteCodeTables();
+        }
+
+        /// <summary>
+        /// Writes keyCodeArray, and multipleKeyCodeArray when multi-code is installed. The
+        /// code-table editors save through here too.
+        /// </summary>
+        public bool WriteCodeTables()
+        {
+            if ((Module1.SendCommand(Module1.CMD_WRITE_CODES, keyCodeArray) == null))
+            {
+                return false;
+            }
+            return (!multicodeInstalled) || (Module1.SendCommand(Module1.CMD_WRITE_MULTICODES, multipleKeyCodeArray) != null);
+        }
+        #endregion
 
         #region code_manipulation
 
@@ -292,7 +550,7 @@ namespace dalleno
                     // The picture is loaded from the current working directory, not from the
                     // program folder. If the file is not there, Image.FromFile throws
                     // FileNotFoundException and the form is never shown.
-                    customFrm.pictureBox1.Image = Image.FromFile(Environment.CurrentDirectory + @"\audionavef_vertical.jpg");
+                    customFrm.pictureBox1.Image = Image.FromFile(System.IO.Path.Combine(Environment.CurrentDirectory, "audionavef_vertical.jpg"));
 
                     // In this layout each modifier is converted to its ordinal from 1 to 8 before
                     // it reaches the form.
@@ -482,7 +740,7 @@ namespace dalleno
                     cusFrm.checkBox6.Enabled = false;
                     cusFrm.checkBox7.Enabled = false;
                     cusFrm.checkBox8.Enabled = false;
-                    cusFrm.pictureBox1.Image = Image.FromFile(Environment.CurrentDirectory + @"\audionavef_horizontal.jpg");
+                    cusFrm.pictureBox1.Image = Image.FromFile(System.IO.Path.Combine(Environment.CurrentDirectory, "audionavef_horizontal.jpg"));
                     mod_data = ModifierCodeToModifierBits(keyCodeArray[0]);
                     cusFrm.currentM4Code = mod_data;
                     byte keycode_data;
@@ -665,7 +923,7 @@ namespace dalleno
                     cusFrm8way.checkBox6.Enabled = true;
                     cusFrm8way.checkBox7.Enabled = true;
                     cusFrm8way.checkBox8.Enabled = true;
-                    cusFrm8way.pictureBox1.Image = Image.FromFile(Environment.CurrentDirectory + @"\audionavef_vertical.jpg");
+                    cusFrm8way.pictureBox1.Image = Image.FromFile(System.IO.Path.Combine(Environment.CurrentDirectory, "audionavef_vertical.jpg"));
                     // Modifier bytes go to the form as read, without the ordinal conversion
                     // applied for layout 2.
                     cusFrm8way.currentM1Code = keyCodeArray[12];
@@ -852,7 +1110,7 @@ namespace dalleno
                     cusFrm4way.checkBox6.Enabled = true;
                     cusFrm4way.checkBox7.Enabled = true;
                     cusFrm4way.checkBox8.Enabled = true;
-                    cusFrm4way.pictureBox1.Image = Image.FromFile(Environment.CurrentDirectory + @"\audionavef_horizontal.jpg");
+                    cusFrm4way.pictureBox1.Image = Image.FromFile(System.IO.Path.Combine(Environment.CurrentDirectory, "audionavef_horizontal.jpg"));
                     cusFrm4way.currentM1Code = keyCodeArray[12];
                     byte currentCode;
                     currentCode = keyCodeArray[13];
@@ -1064,6 +1322,281 @@ namespace dalleno
         }
         #endregion
 
+        #region cfg_file
+        /// <summary>
+        /// The file that Export writes into the chosen folder.
+        /// </summary>
+        public const string CFG_FILE_NAME = "USBAudioNavEFUtilityCfg.ini";
+        static readonly string[] cfgZoneNames = { "JackOutZone1", "JackOutZone2", "JackOutZone3", "JackInZone1", "JackInZone2", "JackInZone3" };
+
+        /// <summary>
+        /// File > Import Cfg File: the chosen file's values go on screen; the device changes at
+        /// Save Changes.
+        /// </summary>
+        private void aboutStormUSBEncoderConfiguratorToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if ((openFileDialogBrowse.ShowDialog() != DialogResult.OK))
+            {
+                return;
+            }
+            string error = ImportCfgFile(openFileDialogBrowse.FileName);
+            if ((error != null))
+            {
+                MessageBox.Show(error + Environment.NewLine, "Nordvale AudioNav-EF", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
+            else
+            {
+                MessageBox.Show("Configuration file loaded..Click on Save Changes to write it to AudioNav-EF.." + Environment.NewLine, "Nordvale AudioNav-EF", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+        }
+
+        /// <summary>
+        /// File > Export Cfg File: writes the current values to CFG_FILE_NAME in the chosen folder.
+        /// </summary>
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if ((folderBrowserDialog1.ShowDialog() != DialogResult.OK))
+            {
+                return;
+            }
+            string error = ExportCfgFile(folderBrowserDialog1.SelectedPath);
+            if ((error != null))
+            {
+                MessageBox.Show(error + Environment.NewLine, "Nordvale AudioNav-EF", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
+            else
+            {
+                MessageBox.Show("Configuration saved to " + System.IO.Path.Combine(folderBrowserDialog1.SelectedPath, CFG_FILE_NAME) + Environment.NewLine, "Nordvale AudioNav-EF", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+        }
+
+        /// <summary>
+        /// Reset From Configuration File: loads the chosen file as Import does and saves it to the
+        /// device as Save Changes does.
+        /// </summary>
+        private void button3_Click(object sender, EventArgs e)
+        {
+            if ((openFileDialogBrowse.ShowDialog() != DialogResult.OK))
+            {
+                return;
+            }
+            string error = ResetFromCfgFile(openFileDialogBrowse.FileName);
+            if ((error != null))
+            {
+                MessageBox.Show(error + Environment.NewLine, "Nordvale AudioNav-EF", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
+            else
+            {
+                MessageBox.Show("AudioNav-EF reset from the configuration file.." + Environment.NewLine, "Nordvale AudioNav-EF", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+        }
+
+        /// <summary>
+        /// Writes the six brightness values, the layout and both code tables to CFG_FILE_NAME in
+        /// folder. Returns null when written, else why not.
+        /// </summary>
+        public string ExportCfgFile(string folder)
+        {
+            int[] zones = { prev_led1Brightness_jo_index, prev_led2Brightness_jo_index, prev_led3Brightness_jo_index,
+                            prev_led1Brightness_ji_index, prev_led2Brightness_ji_index, prev_led3Brightness_ji_index };
+            System.Text.StringBuilder text = new System.Text.StringBuilder("[AudioNavEF]" + Environment.NewLine);
+            for (int i = 0; i < zones.Length; i++)
+            {
+                text.AppendLine(cfgZoneNames[i] + "=" + zones[i]);
+            }
+            text.AppendLine("Layout=" + prev_keypadType_index);
+            text.AppendLine("KeyCodes=" + BitConverter.ToString(keyCodeArray).Replace('-', ' '));
+            text.AppendLine("MultiKeyCodes=" + BitConverter.ToString(multipleKeyCodeArray).Replace('-', ' '));
+            try
+            {
+                System.IO.File.WriteAllText(System.IO.Path.Combine(folder, CFG_FILE_NAME), text.ToString());
+            }
+            catch (Exception ex)
+            {
+                return "Unable to write " + CFG_FILE_NAME + "..(" + ex.Message + ")";
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Loads a configuration file into the prev_* fields, the combos and both code tables.
+        /// A file that lacks a value or holds a bad one changes nothing; the answer names the
+        /// value. Returns null when loaded.
+        /// </summary>
+        public string ImportCfgFile(string path)
+        {
+            string[] lines;
+            try
+            {
+                lines = System.IO.File.ReadAllLines(path);
+            }
+            catch (Exception ex)
+            {
+                return "Unable to read the configuration file..(" + ex.Message + ")";
+            }
+            System.Collections.Generic.Dictionary<string, string> values = new System.Collections.Generic.Dictionary<string, string>();
+            foreach (string line in lines)
+            {
+                int equals = line.IndexOf('=');
+                if ((equals > 0))
+                {
+                    values[line.Substring(0, equals).Trim()] = line.Substring(equals + 1).Trim();
+                }
+            }
+
+            int[] zones = new int[cfgZoneNames.Length];
+            for (int i = 0; i < zones.Length; i++)
+            {
+                if (!ReadCfgNumber(values, cfgZoneNames[i], 9, out zones[i]))
+                {
+                    return CfgValueError(cfgZoneNames[i]);
+                }
+            }
+            // Only a layout that the layout list holds can be selected.
+            int layout;
+            if (!ReadCfgNumber(values, "Layout", keypadTypeCbox.Items.Count - 1, out layout))
+            {
+                return CfgValueError("Layout");
+            }
+            byte[] codes = ReadCfgBytes(values, "KeyCodes", keyCodeArray.Length);
+            if ((codes == null))
+            {
+                return CfgValueError("KeyCodes");
+            }
+            byte[] multiCodes = ReadCfgBytes(values, "MultiKeyCodes", multipleKeyCodeArray.Length);
+            if ((multiCodes == null))
+            {
+                return CfgValueError("MultiKeyCodes");
+            }
+
+            prev_led1Brightness_jo_index = zones[0];
+            prev_led2Brightness_jo_index = zones[1];
+            prev_led3Brightness_jo_index = zones[2];
+            prev_led1Brightness_ji_index = zones[3];
+            prev_led2Brightness_ji_index = zones[4];
+            prev_led3Brightness_ji_index = zones[5];
+            prev_keypadType_index = layout;
+            codes.CopyTo(keyCodeArray, 0);
+            multiCodes.CopyTo(multipleKeyCodeArray, 0);
+            ShowSettingsInCombos();
+            return null;
+        }
+
+        /// <summary>
+        /// Import, then Save Changes. Returns null when the device took the file, else why not.
+        /// </summary>
+        public string ResetFromCfgFile(string path)
+        {
+            string error = ImportCfgFile(path);
+            if ((error == null) && !SaveChanges())
+            {
+                error = "Unable to save the configuration file to AudioNav-EF..Please click on Scan For Device and try again..";
+            }
+            return error;
+        }
+
+        private static string CfgValueError(string name)
+        {
+            return "The configuration file lacks " + name + " or holds a bad value for it..Nothing was changed..";
+        }
+
+        private static bool ReadCfgNumber(System.Collections.Generic.Dictionary<string, string> values, string name, int largest, out int number)
+        {
+            string text;
+            number = 0;
+            return values.TryGetValue(name, out text) && int.TryParse(text, out number) && (number >= 0) && (number <= largest);
+        }
+
+        /// <summary>
+        /// The value's two-digit hex bytes, space-separated, when there are exactly count of them;
+        /// else null.
+        /// </summary>
+        private static byte[] ReadCfgBytes(System.Collections.Generic.Dictionary<string, string> values, string name, int count)
+        {
+            string text;
+            if (!values.TryGetValue(name, out text))
+            {
+                return null;
+            }
+            string[] parts = text.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            if ((parts.Length != count))
+            {
+                return null;
+            }
+            byte[] bytes = new byte[count];
+            for (int i = 0; i < count; i++)
+            {
+                if ((parts[i].Length != 2) || !byte.TryParse(parts[i], System.Globalization.NumberStyles.HexNumber, null, out bytes[i]))
+                {
+                    return null;
+                }
+            }
+            return bytes;
+        }
+        #endregion
+
+        #region firmware_update
+        /// <summary>
+        /// Update AudioNav-EF Firmware: without a device only the message shows; else a .bin file
+        /// is chosen and sent.
+        /// </summary>
+        private void btnLoadFirmware_MouseClick(object sender, MouseEventArgs e)
+        {
+            if ((this.GetDeviceStatusMessage() != 0))
+            {
+                MessageBox.Show("Unable to get device message..Please click on Scan for and try again.." + Environment.NewLine, "Nordvale AudioNav-EF", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
+            // The dialog is shared with the configuration files, so their filter comes back after.
+            string cfgFilter = openFileDialogBrowse.Filter;
+            openFileDialogBrowse.Filter = "Firmware (*.bin)|*.bin";
+            DialogResult result = openFileDialogBrowse.ShowDialog();
+            openFileDialogBrowse.Filter = cfgFilter;
+            if ((result != DialogResult.OK))
+            {
+                return;
+            }
+            if (UpdateFirmware(openFileDialogBrowse.FileName))
+            {
+                MessageBox.Show("AudioNav-EF firmware updated.." + Environment.NewLine, "Nordvale AudioNav-EF", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            else
+            {
+                MessageBox.Show("AudioNav-EF firmware update failed.." + Environment.NewLine, "Nordvale AudioNav-EF", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
+        }
+
+        /// <summary>
+        /// Sends a firmware image: FW_BEGIN with its length, FW_DATA in 60-byte pieces, FW_END
+        /// with the 16-bit sum of its bytes. True when the device took it.
+        /// </summary>
+        public bool UpdateFirmware(string path)
+        {
+            byte[] image = System.IO.File.ReadAllBytes(path);
+            if ((Module1.SendCommand(Module1.CMD_FW_BEGIN, BitConverter.GetBytes(image.Length)) == null))
+            {
+                return false;
+            }
+            int sum = 0;
+            for (int offset = 0; offset < image.Length; offset += 60)
+            {
+                int n = Math.Min(60, image.Length - offset);
+                byte[] data = new byte[n + 1];
+                data[0] = (byte)n;
+                Array.Copy(image, offset, data, 1, n);
+                for (int i = 1; i <= n; i++)
+                {
+                    sum += data[i];
+                }
+                if ((Module1.SendCommand(Module1.CMD_FW_DATA, data) == null))
+                {
+                    return false;
+                }
+            }
+            return (Module1.SendCommand(Module1.CMD_FW_END, new byte[] { (byte)sum, (byte)(sum >> 8) }) != null);
+        }
+        #endregion
+
         /// <summary>
         /// Returns the display label for a modifier usage code. Only 0xE0, 0xE1, 0xE2, 0xE4 and
         /// 0xE6 have labels. 0xE3, 0xE5, 0xE7 and every other value, including 0, show as NONE.
@@ -1127,7 +1660,7 @@ namespace dalleno
                     TestVerticalFrm = TestVerticalFrm_buff;
                     // The test form is handed a reference to itself through selfTestFrm1.
                     TestVerticalFrm.selfTestFrm1 = TestVerticalFrm_buff;
-                    TestVerticalFrm.pictureBox1.Image = Image.FromFile(Environment.CurrentDirectory + @"\audionavef_vertical.jpg");
+                    TestVerticalFrm.pictureBox1.Image = Image.FromFile(System.IO.Path.Combine(Environment.CurrentDirectory, "audionavef_vertical.jpg"));
                     TestVerticalFrm.SetDesktopLocation(this.DesktopLocation.X, this.DesktopLocation.Y);
                     TestVerticalFrm.Show();
                 }
@@ -1136,7 +1669,7 @@ namespace dalleno
                     self_test selfTestFrm_buff = new self_test();
                     selfTestFrm = selfTestFrm_buff;
                     selfTestFrm.selfTestFrm1 = selfTestFrm_buff;
-                    selfTestFrm.pictureBox1.Image = Image.FromFile(Environment.CurrentDirectory + @"\audionavef_horizontal.jpg");
+                    selfTestFrm.pictureBox1.Image = Image.FromFile(System.IO.Path.Combine(Environment.CurrentDirectory, "audionavef_horizontal.jpg"));
                     selfTestFrm.SetDesktopLocation(this.DesktopLocation.X, this.DesktopLocation.Y);
                     selfTestFrm.Show();
                 }

@@ -1,0 +1,60 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace dalleno.Tests
+{
+    /// <summary>
+    /// Each test starts with Form1 shown, the stand-in device plugged in, horizontal, at its
+    /// factory defaults and scanned, as a user finds it.
+    /// </summary>
+    public abstract class DeviceTest : IDisposable
+    {
+        protected readonly Form1 form;
+
+        protected DeviceTest()
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            Environment.SetEnvironmentVariable("AUDIONAV_UNPLUGGED", null);
+            Environment.SetEnvironmentVariable("AUDIONAV_VERTICAL", null);
+            Environment.SetEnvironmentVariable("AUDIONAV_KEYS", null);
+            form = new Form1();
+            form.Show();
+            Assert.True(form.ScanForDevice());
+            Assert.True(form.FactoryReset());
+        }
+
+        public void Dispose()
+        {
+            foreach (Form owned in form.OwnedForms)
+            {
+                owned.Close();
+            }
+            form.Close();
+            form.Dispose();
+            Environment.SetEnvironmentVariable("AUDIONAV_UNPLUGGED", null);
+            Environment.SetEnvironmentVariable("AUDIONAV_VERTICAL", null);
+            Environment.SetEnvironmentVariable("AUDIONAV_KEYS", null);
+        }
+
+        /// <summary>
+        /// Runs one of a form's private event handlers as a click would.
+        /// </summary>
+        protected static void Click(Form target, string handler)
+        {
+            MethodInfo method = target.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic);
+            method.Invoke(target, new object[] { target, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// A private control of a form, by field name.
+        /// </summary>
+        protected static T Control<T>(Form target, string name)
+        {
+            return (T)typeof(Form1).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
+        }
+    }
+}
