@@ -43,10 +43,15 @@ namespace dalleno.Tests
         /// <summary>
         /// Runs one of a form's private event handlers as a click would.
         /// </summary>
-        protected static void Click(Form target, string handler)
+        protected static void Click(Form target, string handler, object sender = null)
         {
-            MethodInfo method = target.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic);
-            method.Invoke(target, new object[] { target, EventArgs.Empty });
+            Type type = target.GetType();
+            MethodInfo method;
+            while ((method = type.GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)) == null)
+            {
+                type = type.BaseType;
+            }
+            method.Invoke(target, new object[] { sender ?? target, EventArgs.Empty });
         }
 
         /// <summary>
