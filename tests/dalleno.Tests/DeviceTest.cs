@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -29,11 +30,10 @@ namespace dalleno.Tests
 
         public void Dispose()
         {
-            foreach (Form owned in form.OwnedForms)
+            foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
             {
-                owned.Close();
+                open.Close();
             }
-            form.Close();
             form.Dispose();
             Environment.SetEnvironmentVariable("AUDIONAV_UNPLUGGED", null);
             Environment.SetEnvironmentVariable("AUDIONAV_VERTICAL", null);
