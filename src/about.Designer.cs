@@ -25,7 +25,7 @@ namespace dalleno
             // 
             // okButton
             // 
-            this.okButton.Location = new System.Drawing.Point(300, 85);
+            this.okButton.Location = new System.Drawing.Point(385, 85);
             this.okButton.Name = "okButton";
             this.okButton.Size = new System.Drawing.Size(75, 25);
             this.okButton.Text = "OK";
@@ -34,7 +34,7 @@ namespace dalleno
             // about
             // 
             this.AcceptButton = this.okButton;
-            this.ClientSize = new System.Drawing.Size(400, 125);
+            this.ClientSize = new System.Drawing.Size(480, 125);
             this.Controls.Add(this.labelName);
             this.Controls.Add(this.labelVersion);
             this.Controls.Add(this.okButton);
