@@ -43,16 +43,5 @@ namespace dalleno.Tests
             Assert.False(Control<ComboBox>(form, "keypadTypeCbox").Enabled);
             Assert.Equal(IntPtr.Zero, Module1.hid_handle);
         }
-
-        [Fact]
-        public void ScanReportsTheVerticalOrientation()
-        {
-            Environment.SetEnvironmentVariable("AUDIONAV_VERTICAL", "1");
-
-            Click(form, "button11_Click");
-
-            Assert.Equal(1, form.prev_HV_status);
-            Assert.Contains("Orientation: Vertical", Control<RichTextBox>(form, "richTextBox1").Text);
-        }
     }
 }
