@@ -126,13 +126,9 @@ namespace dalleno
                 return false;
             }
 
-            prev_led1Brightness_jo_index = config[2];
-            prev_led2Brightness_jo_index = config[3];
-            prev_led3Brightness_jo_index = config[4];
-            prev_led1Brightness_ji_index = config[5];
-            prev_led2Brightness_ji_index = config[6];
-            prev_led3Brightness_ji_index = config[7];
-            prev_keypadType_index = config[8];
+            int[] configValues = new int[7];
+            Array.Copy(config, 2, configValues, 0, configValues.Length);
+            SetConfigValues(configValues);
             Array.Copy(codes, 2, keyCodeArray, 0, keyCodeArray.Length);
             if (multicodeInstalled)
             {
@@ -168,6 +164,29 @@ namespace dalleno
             AddComboText(this, led2BrightnessJICbox, 2, prev_led2Brightness_ji_index, "");
             AddComboText(this, led3BrightnessJICbox, 2, prev_led3Brightness_ji_index, "");
             AddComboText(this, keypadTypeCbox, 2, prev_keypadType_index, "");
+        }
+
+        /// <summary>
+        /// The prev_* values in the order the device and the configuration file hold them: Jack
+        /// OUT zones 1-3, Jack IN zones 1-3, then the layout.
+        /// </summary>
+        private int[] GetConfigValues()
+        {
+            return new int[] {
+                prev_led1Brightness_jo_index, prev_led2Brightness_jo_index, prev_led3Brightness_jo_index,
+                prev_led1Brightness_ji_index, prev_led2Brightness_ji_index, prev_led3Brightness_ji_index,
+                prev_keypadType_index };
+        }
+
+        private void SetConfigValues(int[] values)
+        {
+            prev_led1Brightness_jo_index = values[0];
+            prev_led2Brightness_jo_index = values[1];
+            prev_led3Brightness_jo_index = values[2];
+            prev_led1Brightness_ji_index = values[3];
+            prev_led2Brightness_ji_index = values[4];
+            prev_led3Brightness_ji_index = values[5];
+            prev_keypadType_index = values[6];
         }
 
         /// <summary>
@@ -361,10 +380,7 @@ namespace dalleno
         /// </summary>
         public bool SaveChanges()
         {
-            byte[] config = {
-                (byte)prev_led1Brightness_jo_index, (byte)prev_led2Brightness_jo_index, (byte)prev_led3Brightness_jo_index,
-                (byte)prev_led1Brightness_ji_index, (byte)prev_led2Brightness_ji_index, (byte)prev_led3Brightness_ji_index,
-                (byte)prev_keypadType_index };
+            byte[] config = Array.ConvertAll(GetConfigValues(), value => (byte)value);
             if ((Module1.SendCommand(Module1.CMD_WRITE_CONFIG, config) == null))
             {
                 return false;
@@ -1397,14 +1413,13 @@ namespace dalleno
         /// </summary>
         public string ExportCfgFile(string folder)
         {
-            int[] zones = { prev_led1Brightness_jo_index, prev_led2Brightness_jo_index, prev_led3Brightness_jo_index,
-                            prev_led1Brightness_ji_index, prev_led2Brightness_ji_index, prev_led3Brightness_ji_index };
+            int[] configValues = GetConfigValues();
             System.Text.StringBuilder text = new System.Text.StringBuilder("[AudioNavEF]" + Environment.NewLine);
-            for (int i = 0; i < zones.Length; i++)
+            for (int i = 0; i < cfgZoneNames.Length; i++)
             {
-                text.AppendLine(cfgZoneNames[i] + "=" + zones[i]);
+                text.AppendLine(cfgZoneNames[i] + "=" + configValues[i]);
             }
-            text.AppendLine("Layout=" + prev_keypadType_index);
+            text.AppendLine("Layout=" + configValues[6]);
             text.AppendLine("KeyCodes=" + BitConverter.ToString(keyCodeArray).Replace('-', ' '));
             text.AppendLine("MultiKeyCodes=" + BitConverter.ToString(multipleKeyCodeArray).Replace('-', ' '));
             try
@@ -1444,17 +1459,16 @@ namespace dalleno
                 }
             }
 
-            int[] zones = new int[cfgZoneNames.Length];
-            for (int i = 0; i < zones.Length; i++)
+            int[] configValues = new int[7];
+            for (int i = 0; i < cfgZoneNames.Length; i++)
             {
-                if (!ReadCfgNumber(values, cfgZoneNames[i], 9, out zones[i]))
+                if (!ReadCfgNumber(values, cfgZoneNames[i], 9, out configValues[i]))
                 {
                     return CfgValueError(cfgZoneNames[i]);
                 }
             }
             // Only a layout that the layout list holds can be selected.
-            int layout;
-            if (!ReadCfgNumber(values, "Layout", keypadTypeCbox.Items.Count - 1, out layout))
+            if (!ReadCfgNumber(values, "Layout", keypadTypeCbox.Items.Count - 1, out configValues[6]))
             {
                 return CfgValueError("Layout");
             }
@@ -1469,13 +1483,7 @@ namespace dalleno
                 return CfgValueError("MultiKeyCodes");
             }
 
-            prev_led1Brightness_jo_index = zones[0];
-            prev_led2Brightness_jo_index = zones[1];
-            prev_led3Brightness_jo_index = zones[2];
-            prev_led1Brightness_ji_index = zones[3];
-            prev_led2Brightness_ji_index = zones[4];
-            prev_led3Brightness_ji_index = zones[5];
-            prev_keypadType_index = layout;
+            SetConfigValues(configValues);
             codes.CopyTo(keyCodeArray, 0);
             multiCodes.CopyTo(multipleKeyCodeArray, 0);
             ShowSettingsInCombos();
