@@ -578,9 +578,9 @@ namespace dalleno
                     // through the type name and keep their values after the form closes, and a
                     // later form of either orientation can see them.
                     My12way_layout.currentK3Code[0] = keycode_data;
-                    // Values below 0xF are padded to two hex digits, so 0x5 shows as "0x05" and
+                    // Values below 0x10 are padded to two hex digits, so 0x5 shows as "0x05" and
                     // 0x2A shows as "0x2A".
-                    if (keycode_data < 0xF)
+                    if (keycode_data < 0x10)
                     {
                         customFrm.key3Btn.Text = "Right " + "0x0" + Convert.ToString(keycode_data, 16).ToUpper();
                     }
@@ -593,7 +593,7 @@ namespace dalleno
                     customFrm.currentM4Code = mod_data;
                     keycode_data = keyCodeArray[3];
                     My12way_layout.currentK4Code[0] = keycode_data;
-                    if (keycode_data < 0xF)
+                    if (keycode_data < 0x10)
                     {
                         customFrm.key4Btn.Text = "Down " + "0x0" + Convert.ToString(keycode_data, 16).ToUpper();
                     }
@@ -606,7 +606,7 @@ namespace dalleno
                     customFrm.currentM5Code = mod_data;
                     keycode_data = keyCodeArray[5];
                     My12way_layout.currentK5Code[0] = keycode_data;
-                    if (keycode_data < 0xF)
+                    if (keycode_data < 0x10)
                     {
                         customFrm.key5Btn.Text = "Up " + "0x0" + Convert.ToString(keycode_data, 16).ToUpper();
                     }
@@ -619,7 +619,7 @@ namespace dalleno
                     customFrm.currentM6Code = mod_data;
                     keycode_data = keyCodeArray[7];
                     My12way_layout.currentK6Code[0] = keycode_data;
-                    if (keycode_data < 0xF)
+                    if (keycode_data < 0x10)
                     {
                         customFrm.key6Btn.Text = "Enter " + "0x0" + Convert.ToString(keycode_data, 16).ToUpper();
                     }
@@ -632,7 +632,7 @@ namespace dalleno
                     customFrm.currentM2Code = mod_data;
                     keycode_data = keyCodeArray[9];
                     My12way_layout.currentK2Code[0] = keycode_data;
-                    if (keycode_data < 0xF)
+                    if (keycode_data < 0x10)
                     {
                         customFrm.key2Btn.Text = "Left " + "0x0" + Convert.ToString(keycode_data, 16).ToUpper();
                     }
@@ -644,7 +644,7 @@ namespace dalleno
                     customFrm.currentM11Code = mod_data;
                     keycode_data = keyCodeArray[11];
                     My12way_layout.currentK11Code[0] = keycode_data;
-                    if (keycode_data < 0xF)
+                    if (keycode_data < 0x10)
                     {
                         customFrm.key11Btn.Text = "Volume-Up  " + "0x0" + Convert.ToString(keycode_data, 16).ToUpper();
                     }
@@ -657,7 +657,7 @@ namespace dalleno
                     customFrm.currentM1Code = mod_data;
                     keycode_data = keyCodeArray[13];
                     My12way_layout.currentK1Code[0] = keycode_data;
-                    if (keycode_data < 0xF)
+                    if (keycode_data < 0x10)
                     {
                         customFrm.key1Btn.Text = "Volume-Down  " + "0x0" + Convert.ToString(keycode_data, 16).ToUpper();
                     }
@@ -670,7 +670,7 @@ namespace dalleno
                     customFrm.currentM8Code = mod_data;
                     keycode_data = keyCodeArray[15];
                     My12way_layout.currentK8Code[0] = keycode_data;
-                    if (keycode_data < 0xF)
+                    if (keycode_data < 0x10)
                     {
                         customFrm.key8Btn.Text = "Speed-Up  " + "0x0" + Convert.ToString(keycode_data, 16).ToUpper();
                     }
@@ -682,7 +682,7 @@ namespace dalleno
                     customFrm.currentM7Code = mod_data;
                     keycode_data = keyCodeArray[17];
                     My12way_layout.currentK7Code[0] = keycode_data;
-                    if (keycode_data < 0xF)
+                    if (keycode_data < 0x10)
                     {
                         customFrm.key7Btn.Text = "Speed-Down  " + "0x0" + Convert.ToString(keycode_data, 16).ToUpper();
                     }
@@ -695,7 +695,7 @@ namespace dalleno
                     customFrm.currentM9Code = mod_data;
                     keycode_data = keyCodeArray[19];
                     My12way_layout.currentK9Code[0] = keycode_data;
-                    if (keycode_data < 0xF)
+                    if (keycode_data < 0x10)
                     {
                         customFrm.key9Btn.Text = "Jack IN    " + "0x0" + Convert.ToString(keycode_data, 16).ToUpper();
                     }
@@ -708,7 +708,7 @@ namespace dalleno
                     customFrm.currentM10Code = mod_data;
                     keycode_data = keyCodeArray[21];
                     My12way_layout.currentK10Code[0] = keycode_data;
-                    if (keycode_data < 0xF)
+                    if (keycode_data < 0x10)
                     {
                         customFrm.key10Btn.Text = "Jack OUT   " + "0x0" + Convert.ToString(keycode_data, 16).ToUpper();
                     }
@@ -762,7 +762,7 @@ namespace dalleno
                     byte keycode_data;
                     keycode_data = keyCodeArray[1];
                     My4way_layout.currentK4Code[0] = keycode_data;
-                    if (keycode_data < 0xF)
+                    if (keycode_data < 0x10)
                     {
                         cusFrm.key4Btn.Text = "Down " + "0x0" + Convert.ToString(keycode_data, 16).ToUpper();
                     }
@@ -775,7 +775,7 @@ namespace dalleno
                     cusFrm.currentM2Code = mod_data;
                     keycode_data = keyCodeArray[3];
                     My4way_layout.currentK2Code[0] = keycode_data;
-                    if (keycode_data < 0xF)
+                    if (keycode_data < 0x10)
                     {
                         cusFrm.key2Btn.Text = "Left " + "0x0" + Convert.ToString(keycode_data, 16).ToUpper();
                     }
@@ -787,7 +787,7 @@ namespace dalleno
                     cusFrm.currentM3Code = mod_data;
                     keycode_data = keyCodeArray[5];
                     My4way_layout.currentK3Code[0] = keycode_data;
-                    if (keycode_data < 0xF)
+                    if (keycode_data < 0x10)
                     {
                         cusFrm.key3Btn.Text = "Right " + "0x0" + Convert.ToString(keycode_data, 16).ToUpper();
                     }
@@ -801,7 +801,7 @@ namespace dalleno
                     cusFrm.currentM6Code = mod_data;
                     keycode_data = keyCodeArray[7];
                     My4way_layout.currentK6Code[0] = keycode_data;
-                    if (keycode_data < 0xF)
+                    if (keycode_data < 0x10)
                     {
                         cusFrm.key6Btn.Text = "Enter " + "0x0" + Convert.ToString(keycode_data, 16).ToUpper();
                     }
@@ -814,7 +814,7 @@ namespace dalleno
                     cusFrm.currentM5Code = mod_data;
                     keycode_data = keyCodeArray[9];
                     My4way_layout.currentK5Code[0] = keycode_data;
-                    if (keycode_data < 0xF)
+                    if (keycode_data < 0x10)
                     {
                         cusFrm.key5Btn.Text = "Up " + "0x0" + Convert.ToString(keycode_data, 16).ToUpper();
                     }
@@ -830,7 +830,7 @@ namespace dalleno
                     cusFrm.currentM7Code = mod_data;
                     keycode_data = keyCodeArray[17];
                     My4way_layout.currentK7Code[0] = keycode_data;
-                    if (keycode_data < 0xF)
+                    if (keycode_data < 0x10)
                     {
                         cusFrm.key7Btn.Text = "Volume-Up  " + "0x0" + Convert.ToString(keycode_data, 16).ToUpper();
                     }
@@ -842,7 +842,7 @@ namespace dalleno
                     cusFrm.currentM8Code = mod_data;
                     keycode_data = keyCodeArray[15];
                     My4way_layout.currentK8Code[0] = keycode_data;
-                    if (keycode_data < 0xF)
+                    if (keycode_data < 0x10)
                     {
                         cusFrm.key8Btn.Text = "Volume-Down " + "0x0" + Convert.ToString(keycode_data, 16).ToUpper();
                     }
@@ -856,7 +856,7 @@ namespace dalleno
                     cusFrm.currentM11Code = mod_data;
                     keycode_data = keyCodeArray[11];
                     My4way_layout.currentK11Code[0] = keycode_data;
-                    if (keycode_data < 0xF)
+                    if (keycode_data < 0x10)
                     {
                         cusFrm.key11Btn.Text = "Speed-Up  " + "0x0" + Convert.ToString(keycode_data, 16).ToUpper();
                     }
@@ -868,7 +868,7 @@ namespace dalleno
                     cusFrm.currentM1Code = mod_data;
                     keycode_data = keyCodeArray[13];
                     My4way_layout.currentK1Code[0] = keycode_data;
-                    if (keycode_data < 0xF)
+                    if (keycode_data < 0x10)
                     {
                         cusFrm.key1Btn.Text = "Speed-Down  " + "0x0" + Convert.ToString(keycode_data, 16).ToUpper();
                     }
@@ -880,7 +880,7 @@ namespace dalleno
                     cusFrm.currentM9Code = mod_data;
                     keycode_data = keyCodeArray[19];
                     My4way_layout.currentK9Code[0] = keycode_data;
-                    if (keycode_data < 0xF)
+                    if (keycode_data < 0x10)
                     {
                         cusFrm.key9Btn.Text = "Jack IN    " + "0x0" + Convert.ToString(keycode_data, 16).ToUpper();
                     }
@@ -893,7 +893,7 @@ namespace dalleno
                     cusFrm.currentM10Code = mod_data;
                     keycode_data = keyCodeArray[21];
                     My4way_layout.currentK10Code[0] = keycode_data;
-                    if (keycode_data < 0xF)
+                    if (keycode_data < 0x10)
                     {
                         cusFrm.key10Btn.Text = "Jack OUT   " + "0x0" + Convert.ToString(keycode_data, 16).ToUpper();
                     }
@@ -946,7 +946,7 @@ namespace dalleno
                     byte currentCode;
                     currentCode = keyCodeArray[13];
                     My12way_layout.currentK1Code[0] = currentCode;
-                    if (currentCode < 0xF)
+                    if (currentCode < 0x10)
                     {
                         cusFrm8way.key1Btn.Text = "Volume-Down " + "0x0" + Convert.ToString(currentCode, 16).ToUpper();
                     }
@@ -961,7 +961,7 @@ namespace dalleno
                     cusFrm8way.currentM2Code = keyCodeArray[2];
                     currentCode = keyCodeArray[3];
                     My12way_layout.currentK2Code[0] = currentCode;
-                    if (currentCode < 0xF)
+                    if (currentCode < 0x10)
                     {
                         cusFrm8way.key2Btn.Text = "Down " + "0x0" + Convert.ToString(currentCode, 16).ToUpper();
                     }
@@ -974,7 +974,7 @@ namespace dalleno
                     cusFrm8way.currentM3Code = keyCodeArray[4];
                     currentCode = keyCodeArray[5];
                     My12way_layout.currentK3Code[0] = currentCode;
-                    if (currentCode < 0xF)
+                    if (currentCode < 0x10)
                     {
                         cusFrm8way.key3Btn.Text = "Up " + "0x0" + Convert.ToString(currentCode, 16).ToUpper();
                     }
@@ -987,7 +987,7 @@ namespace dalleno
                     cusFrm8way.currentM4Code = keyCodeArray[0];
                     currentCode = keyCodeArray[1];
                     My12way_layout.currentK4Code[0] = currentCode;
-                    if (currentCode < 0xF)
+                    if (currentCode < 0x10)
                     {
                         cusFrm8way.key4Btn.Text = "Right " + "0x0" + Convert.ToString(currentCode, 16).ToUpper();
                     }
@@ -1000,7 +1000,7 @@ namespace dalleno
                     cusFrm8way.currentM5Code = keyCodeArray[8];
                     currentCode = keyCodeArray[9];
                     My12way_layout.currentK5Code[0] = currentCode;
-                    if (currentCode < 0xF)
+                    if (currentCode < 0x10)
                     {
                         cusFrm8way.key5Btn.Text = "Left " + "0x0" + Convert.ToString(currentCode, 16).ToUpper();
                     }
@@ -1013,7 +1013,7 @@ namespace dalleno
                     cusFrm8way.currentM6Code = keyCodeArray[6];
                     currentCode = keyCodeArray[7];
                     My12way_layout.currentK6Code[0] = currentCode;
-                    if (currentCode < 0xF)
+                    if (currentCode < 0x10)
                     {
                         cusFrm8way.key6Btn.Text = "Enter " + "0x0" + Convert.ToString(currentCode, 16).ToUpper();
                     }
@@ -1026,7 +1026,7 @@ namespace dalleno
                     cusFrm8way.currentM7Code = keyCodeArray[16];
                     currentCode = keyCodeArray[17];
                     My12way_layout.currentK7Code[0] = currentCode;
-                    if (currentCode < 0xF)
+                    if (currentCode < 0x10)
                     {
                         cusFrm8way.key7Btn.Text = "Speed-Up  " + "0x0" + Convert.ToString(currentCode, 16).ToUpper();
                     }
@@ -1040,7 +1040,7 @@ namespace dalleno
                     cusFrm8way.currentM8Code = mod_data;
                     currentCode = keyCodeArray[15];
                     My12way_layout.currentK8Code[0] = currentCode;
-                    if (currentCode < 0xF)
+                    if (currentCode < 0x10)
                     {
                         cusFrm8way.key8Btn.Text = "Speed-Down " + "0x0" + Convert.ToString(currentCode, 16).ToUpper();
                     }
@@ -1053,7 +1053,7 @@ namespace dalleno
                     cusFrm8way.currentM9Code = keyCodeArray[18];
                     currentCode = keyCodeArray[19];
                     My12way_layout.currentK9Code[0] = currentCode;
-                    if (currentCode < 0xF)
+                    if (currentCode < 0x10)
                     {
                         cusFrm8way.key9Btn.Text = "Jack IN  " + "0x0" + Convert.ToString(currentCode, 16).ToUpper();
                     }
@@ -1066,7 +1066,7 @@ namespace dalleno
                     cusFrm8way.currentM10Code = keyCodeArray[20];
                     currentCode = keyCodeArray[21];
                     My12way_layout.currentK10Code[0] = currentCode;
-                    if (currentCode < 0xF)
+                    if (currentCode < 0x10)
                     {
                         cusFrm8way.key10Btn.Text = "Jack OUT  " + "0x0" + Convert.ToString(currentCode, 16).ToUpper();
                     }
@@ -1079,7 +1079,7 @@ namespace dalleno
                     cusFrm8way.currentM11Code = keyCodeArray[10];
                     currentCode = keyCodeArray[11];
                     My12way_layout.currentK11Code[0] = currentCode;
-                    if (currentCode < 0xF)
+                    if (currentCode < 0x10)
                     {
                         cusFrm8way.key11Btn.Text = "Volume-Up  " + "0x0" + Convert.ToString(currentCode, 16).ToUpper();
                     }
@@ -1131,7 +1131,7 @@ namespace dalleno
                     byte currentCode;
                     currentCode = keyCodeArray[13];
                     My4way_layout.currentK1Code[0] = currentCode;
-                    if (currentCode < 0xF)
+                    if (currentCode < 0x10)
                     {
                         cusFrm4way.key1Btn.Text = "Speed-Up " + "0x0" + Convert.ToString(currentCode, 16).ToUpper();
                     }
@@ -1144,7 +1144,7 @@ namespace dalleno
                     cusFrm4way.currentM2Code = keyCodeArray[2];
                     currentCode = keyCodeArray[3];
                     My4way_layout.currentK2Code[0] = currentCode;
-                    if (currentCode < 0xF)
+                    if (currentCode < 0x10)
                     {
                         cusFrm4way.key2Btn.Text = "Left " + "0x0" + Convert.ToString(currentCode, 16).ToUpper();
                     }
@@ -1157,7 +1157,7 @@ namespace dalleno
                     cusFrm4way.currentM3Code = keyCodeArray[4];
                     currentCode = keyCodeArray[5];
                     My4way_layout.currentK3Code[0] = currentCode;
-                    if (currentCode < 0xF)
+                    if (currentCode < 0x10)
                     {
                         cusFrm4way.key3Btn.Text = "Right " + "0x0" + Convert.ToString(currentCode, 16).ToUpper();
                     }
@@ -1170,7 +1170,7 @@ namespace dalleno
                     cusFrm4way.currentM4Code = keyCodeArray[0];
                     currentCode = keyCodeArray[1];
                     My4way_layout.currentK4Code[0] = currentCode;
-                    if (currentCode < 0xF)
+                    if (currentCode < 0x10)
                     {
                         cusFrm4way.key4Btn.Text = "Down " + "0x0" + Convert.ToString(currentCode, 16).ToUpper();
                     }
@@ -1184,7 +1184,7 @@ namespace dalleno
                     cusFrm4way.currentM5Code = keyCodeArray[8];
                     currentCode = keyCodeArray[9];
                     My4way_layout.currentK5Code[0] = currentCode;
-                    if (currentCode < 0xF)
+                    if (currentCode < 0x10)
                     {
                         cusFrm4way.key5Btn.Text = "Up " + "0x0" + Convert.ToString(currentCode, 16).ToUpper();
                     }
@@ -1197,7 +1197,7 @@ namespace dalleno
                     cusFrm4way.currentM6Code = keyCodeArray[6];
                     currentCode = keyCodeArray[7];
                     My4way_layout.currentK6Code[0] = currentCode;
-                    if (currentCode < 0xF)
+                    if (currentCode < 0x10)
                     {
                         cusFrm4way.key6Btn.Text = "Enter " + "0x0" + Convert.ToString(currentCode, 16).ToUpper();
                     }
@@ -1211,7 +1211,7 @@ namespace dalleno
                     cusFrm4way.currentM7Code = keyCodeArray[16];
                     currentCode = keyCodeArray[17];
                     My4way_layout.currentK7Code[0] = currentCode;
-                    if (currentCode < 0xF)
+                    if (currentCode < 0x10)
                     {
                         cusFrm4way.key7Btn.Text = "Volume-Up  " + "0x0" + Convert.ToString(currentCode, 16).ToUpper();
                     }
@@ -1225,7 +1225,7 @@ namespace dalleno
                     cusFrm4way.currentM8Code = mod_data;
                     currentCode = keyCodeArray[15];
                     My4way_layout.currentK8Code[0] = currentCode;
-                    if (currentCode < 0xF)
+                    if (currentCode < 0x10)
                     {
                         cusFrm4way.key8Btn.Text = "Volume-Down " + "0x0" + Convert.ToString(currentCode, 16).ToUpper();
                     }
@@ -1238,7 +1238,7 @@ namespace dalleno
                     cusFrm4way.currentM9Code = keyCodeArray[18];
                     currentCode = keyCodeArray[19];
                     My4way_layout.currentK9Code[0] = currentCode;
-                    if (currentCode < 0xF)
+                    if (currentCode < 0x10)
                     {
                         cusFrm4way.key9Btn.Text = "Jack IN  " + "0x0" + Convert.ToString(currentCode, 16).ToUpper();
                     }
@@ -1251,7 +1251,7 @@ namespace dalleno
                     cusFrm4way.currentM10Code = keyCodeArray[20];
                     currentCode = keyCodeArray[21];
                     My4way_layout.currentK10Code[0] = currentCode;
-                    if (currentCode < 0xF)
+                    if (currentCode < 0x10)
                     {
                         cusFrm4way.key10Btn.Text = "Jack OUT  " + "0x0" + Convert.ToString(currentCode, 16).ToUpper();
                     }
@@ -1264,7 +1264,7 @@ namespace dalleno
                     cusFrm4way.currentM11Code = keyCodeArray[10];
                     currentCode = keyCodeArray[11];
                     My4way_layout.currentK11Code[0] = currentCode;
-                    if (currentCode < 0xF)
+                    if (currentCode < 0x10)
                     {
                         cusFrm4way.key11Btn.Text = "Speed-Down  " + "0x0" + Convert.ToString(currentCode, 16).ToUpper();
                     }
